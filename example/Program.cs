@@ -12,8 +12,7 @@ namespace WindowsBoard
             string job = args.Length > 0 ? args[0] : "";
             if (job == "autorun" && (args.Length == 1 || args.Length == 2 && (args[1] == "on" || args[1] == "off")))
             {
-                // The setter's DeleteValue throws when the entry is absent, so set only a change.
-                if (args.Length == 2 && (args[1] == "on") != AppRegedit.AutoRun)
+                if (args.Length == 2)
                 {
                     AppRegedit.AutoRun = args[1] == "on";
                 }

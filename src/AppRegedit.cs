@@ -21,9 +21,11 @@ namespace WindowsBoard
                 {
                     if (ss == "ClipBoardPlus")
                     {
+                        autoRegedit.Close();
                         return true;
                     }
                 }
+                autoRegedit.Close();
                 return false;
             }
             set
@@ -37,8 +39,8 @@ namespace WindowsBoard
                 }
                 else
                 {
-                    // DeleteValue throws when the entry does not exist.
-                    autoRegedit.DeleteValue("ClipBoardPlus");
+                    // An entry that does not exist is left as it is.
+                    autoRegedit.DeleteValue("ClipBoardPlus", false);
                 }
                 autoRegedit.Close();
             }
@@ -54,7 +56,9 @@ namespace WindowsBoard
         public static Object Get(string name)
         {
             Microsoft.Win32.RegistryKey regedit = Registry.LocalMachine.CreateSubKey(@"software\ClipBoardPlus");
-            return regedit.GetValue(name);
+            Object value = regedit.GetValue(name);
+            regedit.Close();
+            return value;
         }
 
         /// <summary>
@@ -63,7 +67,9 @@ namespace WindowsBoard
         public static Object Get(string name, Object DefaultValue)
         {
             Microsoft.Win32.RegistryKey regedit = Registry.LocalMachine.CreateSubKey(@"software\ClipBoardPlus");
-            return regedit.GetValue(name, DefaultValue);
+            Object value = regedit.GetValue(name, DefaultValue);
+            regedit.Close();
+            return value;
         }
     }
 }

@@ -15,6 +15,8 @@ namespace WindowsBoard
             RegistryKey run = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
             Assert.Equal("\"" + AppDomain.CurrentDomain.BaseDirectory + "ClipBoard+.exe\"", run.GetValue("ClipBoardPlus"));
             AppRegedit.AutoRun = false;
+            // Turning off an entry that is already absent leaves it absent.
+            AppRegedit.AutoRun = false;
             Assert.False(AppRegedit.AutoRun);
         }
 
