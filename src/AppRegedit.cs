@@ -17,9 +17,9 @@ namespace WindowsBoard
                 // CreateSubKey opens the key and creates it if absent, so the loop sees an empty
                 // list rather than a null key.
                 RegistryKey autoRegedit = Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
-                foreach (string ss in autoRegedit.GetValueNames())
+                foreach (string valueName in autoRegedit.GetValueNames())
                 {
-                    if (ss == "ClipBoardPlus")
+                    if (valueName == "ClipBoardPlus")
                     {
                         autoRegedit.Close();
                         return true;
